@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 
 namespace appZALDAREL_TAPResistivo
 {

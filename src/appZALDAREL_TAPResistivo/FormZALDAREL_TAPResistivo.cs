@@ -248,7 +248,7 @@ namespace appZALDAREL_TAPResistivo
         private DateTime dCalibragem;
         private string sVersaoFirmware = string.Empty;
         private string sVersaoHardware = string.Empty;
-        private string sSoftwareVersion = string.Empty;
+        private string sSoftwareVersion = "0";
         private int iEscalaCFK = 0;
         private int iModoTransmissao = 0;
         private DateTime dFabricacao;

@@ -301,8 +301,10 @@ namespace appZALDAREL_TAPResistivo
             cmbSaidaCorrente.Items.Add(mTR("Saida4a20mA"));
             cmbSaidaCorrente.SelectedIndex = iIndexSelected;
 
+            iIndexSelected = cmbVCS.SelectedIndex;
             cmbVCS.Items.RemoveAt(0);
             cmbVCS.Items.Insert(0, mTR("Automatico"));
+            cmbVCS.SelectedIndex = iIndexSelected;
 
             iIndexSelected = cmbParidade.SelectedIndex;
             cmbParidade.Items.Clear();
@@ -775,12 +777,12 @@ namespace appZALDAREL_TAPResistivo
                                     sBits = Convert.ToString(Convert.ToInt32(sBufferIn[4]), 2).PadLeft(8, '0');
                                     txtResult.Text += (" - " + mTR("PosicaoTAPAnterior") + " ").PadRight(60, '.') + ": " + Convert.ToInt32(sBufferIn[4]).ToString() + Environment.NewLine;
                                 }
-                                sMsg = mTR("TransmissaoSucesso");
-                                MessageBox.Show(sMsg, mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                tsbStatusFileSave.Enabled = true;
-                                break;
                             }
                         }
+                        sMsg = mTR("TransmissaoSucesso");
+                        MessageBox.Show(sMsg, mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        tsbStatusFileSave.Enabled = true;
+                        break;
                     }
                     else if (iResultExitTransmit != 1 && bytesStr != 0)
                     {

@@ -57,8 +57,8 @@ namespace appZALDAREL_TAPResistivo
                 }
 
                 int iTimes = 0;
-                if (!System.IO.Directory.Exists(readRegistry("Path") + @"\TIIE_TTR"))
-                    System.IO.Directory.CreateDirectory(readRegistry("Path") + @"\TIIE_TTR");
+                if (!System.IO.Directory.Exists(readRegistry("Path") + @"\ZALDAREL_TTR"))
+                    System.IO.Directory.CreateDirectory(readRegistry("Path") + @"\ZALDAREL_TTR");
 
                 string sFile = readRegistry("Path") + "\\" + @"ZALDAREL_TTR\TIIRxView.txt";
 
@@ -232,8 +232,8 @@ namespace appZALDAREL_TAPResistivo
             {
                 int iTryAgain = 1;
 
-                if (!System.IO.Directory.Exists(readRegistry("Path") + @"\TIIE_TTR"))
-                    System.IO.Directory.CreateDirectory(readRegistry("Path") + @"\TIIE_TTR");
+                if (!System.IO.Directory.Exists(readRegistry("Path") + @"\ZALDAREL_TTR"))
+                    System.IO.Directory.CreateDirectory(readRegistry("Path") + @"\ZALDAREL_TTR");
 
                 string sFile = readRegistry("Path") + "\\" + @"ZALDAREL_TTR\ZALDARELTxView.txt";
 

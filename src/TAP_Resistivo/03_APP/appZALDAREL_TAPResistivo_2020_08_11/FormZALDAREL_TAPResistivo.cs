@@ -36,6 +36,8 @@ namespace appZALDAREL_TAPResistivo
 
             btnTX.ToolTipText = mTR("ParametersSend");
             btnRX.ToolTipText = mTR("ParametersReceive");
+            btnPassword.Text = mTR("Senha");
+            btnPassword.ToolTipText = mTR("AlterarSenha");
 
             mTS(this, "", "TituloFormulario", "");
             mTS(lblHardware, "", "TituloHardware", "");
@@ -434,6 +436,7 @@ namespace appZALDAREL_TAPResistivo
                                 bAlreadyIdentified = true;
                                 makeIdentificationPanel(); //"Identify"                            
                             }
+                            break;
                         }
                     }
                     Cursor.Current = Cursors.Default;
@@ -498,7 +501,7 @@ namespace appZALDAREL_TAPResistivo
                             return iResult; ;
                         }
                         byte[] ResponseData = new byte[iByteToRead];
-                        mySerialPort.Read(ResponseData, 0, iByteToRead);
+                        if (iByteToRead != 0) mySerialPort.Read(ResponseData, 0, iByteToRead);
 
                         for (int i = 0; i < ResponseData.Length; i++)
                             if (ResponseData[i] == 128)
