@@ -41,6 +41,12 @@ namespace appZALDAREL_TAPResistivo.Tests
         // A pasta de dados e o idioma no registro; as respostas aos diálogos começam
         public static void Preparar(FormZALDAREL_TAPResistivo f, string sIdioma)
         {
+            // O que um teste que falhou deixou aberto não atrapalha os outros
+            foreach (Form fVelho in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (fVelho is FormZALDAREL_TAPResistivo) Campo<System.Windows.Forms.Timer>(fVelho, "myTimer").Stop();
+                fVelho.Dispose();
+            }
             Chamar(f, "saveRegistry", "Path", PastaDados);
             if (sIdioma != null) Chamar(f, "saveRegistry", "LanguageNumberZALDAREL", sIdioma);
             if (tmrResposta == null)
