@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace appZALDAREL_TAPResistivo
@@ -98,8 +99,17 @@ namespace appZALDAREL_TAPResistivo
             pdRelatorio.BeginPrint += new PrintEventHandler(this.pdRelatorio_BeginPrint);
             pdRelatorio.PrintPage += new PrintPageEventHandler(this.pdRelatorio_PrintPage);
             this.Document = pdRelatorio;
+            // No Mono o botão de imprimir da visualização não imprime: o primeiro botão imprime na impressora padrão
+            foreach (ToolBar tbVisualizacao in Controls.OfType<ToolBar>())
+                tbVisualizacao.ButtonClick += (s, e) => { if (e.Button == tbVisualizacao.Buttons[0]) makePrint(); };
             this.Size = new Size(900, 700);
             this.StartPosition = FormStartPosition.CenterParent;
+        }
+
+        private void makePrint()
+        {
+            pdRelatorio.PrintController = new StandardPrintController();
+            pdRelatorio.Print();
         }
 
         private void pdRelatorio_BeginPrint(object sender, PrintEventArgs e)
@@ -113,11 +123,14 @@ namespace appZALDAREL_TAPResistivo
         // Cada página: cabeçalho com a identificação, depois as linhas que couberem
         private void pdRelatorio_PrintPage(object sender, PrintPageEventArgs e)
         {
-            using (Font fTitulo = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold))
-            using (Font fTexto = new Font(FontFamily.GenericSansSerif, 9))
+            using (Font fTitulo = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold, GraphicsUnit.World))
+            using (Font fTexto = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Regular, GraphicsUnit.World))
             {
-                float fX = e.MarginBounds.Left;
-                float fY = e.MarginBounds.Top;
+                // Tudo em pontos (1/72", também as fontes): no Mono só assim a impressora sai na escala da visualização
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                RectangleF rMargem = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+                float fX = rMargem.Left;
+                float fY = rMargem.Top;
                 float fAltura = fTexto.GetHeight(e.Graphics) + 2;
                 iPagina++;
 
@@ -127,18 +140,18 @@ namespace appZALDAREL_TAPResistivo
                     + ClassLanguages.RetornaMensagem("VersaoFirmware") + ": " + sVersaoFirmware + "    "
                     + ClassLanguages.RetornaMensagem("NumeroSerie") + ": " + iNumeroSerie, fTexto, Brushes.Black, fX, fY);
                 fY += fAltura;
-                e.Graphics.DrawLine(Pens.DarkRed, fX, fY, e.MarginBounds.Right, fY);
+                e.Graphics.DrawLine(Pens.DarkRed, fX, fY, rMargem.Right, fY);
                 fY += fAltura;
 
-                while (iLinha < dt.Rows.Count && fY + fAltura < e.MarginBounds.Bottom - fAltura)
+                while (iLinha < dt.Rows.Count && fY + fAltura < rMargem.Bottom - fAltura)
                 {
                     e.Graphics.DrawString(dt.Rows[iLinha]["Descricao"].ToString(), fTexto, Brushes.Black, fX, fY);
-                    e.Graphics.DrawString(dt.Rows[iLinha]["Valor"].ToString(), fTexto, Brushes.Black, fX + e.MarginBounds.Width * 0.6f, fY);
+                    e.Graphics.DrawString(dt.Rows[iLinha]["Valor"].ToString(), fTexto, Brushes.Black, fX + rMargem.Width * 0.6f, fY);
                     fY += fAltura;
                     iLinha++;
                 }
 
-                e.Graphics.DrawString(ClassLanguages.RetornaMensagem("Pagina") + " " + iPagina, fTexto, Brushes.Black, fX, e.MarginBounds.Bottom);
+                e.Graphics.DrawString(ClassLanguages.RetornaMensagem("Pagina") + " " + iPagina, fTexto, Brushes.Black, fX, rMargem.Bottom);
                 e.HasMorePages = iLinha < dt.Rows.Count;
             }
         }

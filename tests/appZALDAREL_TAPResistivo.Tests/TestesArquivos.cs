@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -60,7 +61,7 @@ namespace appZALDAREL_TAPResistivo.Tests
         }
 
         // Abre a visualização de impressão pelo evento e devolve as linhas e as páginas que ela imprime
-        static Tuple<DataTable, int> Visualizar(FormZALDAREL_TAPResistivo f, string sItem, string sEvento)
+        static Tuple<DataTable, int> Visualizar(FormZALDAREL_TAPResistivo f, string sItem, string sEvento, bool bImprimir = false)
         {
             DataTable dt = null;
             int iPaginas = 0;
@@ -72,6 +73,12 @@ namespace appZALDAREL_TAPResistivo.Tests
                 fr.Document.PrintController = pc;
                 fr.Document.Print();
                 iPaginas = pc.GetPreviewPageInfo().Length;
+                if (bImprimir)
+                {
+                    // O botão de imprimir da visualização: a impressora padrão (a fila cups-pdf)
+                    ToolBar tb = d.Controls.OfType<ToolBar>().First();
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tb, new object[] { new ToolBarButtonClickEventArgs(tb.Buttons[0]) });
+                }
                 d.Close();
             });
             Clicar(f, sItem, sEvento);
@@ -79,11 +86,15 @@ namespace appZALDAREL_TAPResistivo.Tests
         }
 
         [Fact]
-        public void ImprimirParametros_MostraOsParametrosNaVisualizacaoDeImpressao()
+        public void ImprimirParametros_MostraOsParametrosNaVisualizacao_EImprimeNaImpressoraPadrao()
         {
             FormZALDAREL_TAPResistivo f = Abrir(0);
-            Tuple<DataTable, int> r = Visualizar(f, "miFilePrint", "miFilePrint_Click");
+            string sPastaPDF = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            int iPDFs = Directory.Exists(sPastaPDF) ? Directory.GetFiles(sPastaPDF).Length : 0;
+            Tuple<DataTable, int> r = Visualizar(f, "miFilePrint", "miFilePrint_Click", true);
             Assert.Equal(1, r.Item2);
+            Esperar(() => Directory.Exists(sPastaPDF) && Directory.GetFiles(sPastaPDF).Length > iPDFs, 15000);
+            Assert.True(Directory.GetFiles(sPastaPDF).Length > iPDFs);
             Assert.Contains(r.Item1.Rows.Cast<DataRow>(), dr => (string)dr["Descricao"] == "   " + ClassLanguages.RetornaMensagem("LembreteSenha") && (string)dr["Valor"] == "1807");
             Fechar(f);
         }
