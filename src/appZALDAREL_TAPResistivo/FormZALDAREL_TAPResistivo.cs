@@ -649,6 +649,7 @@ namespace appZALDAREL_TAPResistivo
                     catch (Exception ex)
                     {
                         sMsg = ex.ToString();
+                        throw;
                     } // Catch
 
                     #endregion Make the emulation for RS485

@@ -125,6 +125,8 @@ namespace appZALDAREL_TAPResistivo
                     }
                     catch (Exception ex1)
                     {
+                        if (mySerialPort.IsOpen) mySerialPort.Close();
+                        MessageBox.Show("     " + mTR("Corrompido") + ex1.ToString(), mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     Thread.Sleep(iTimeOut);                       // Tempo entre pacotes....
@@ -166,6 +168,7 @@ namespace appZALDAREL_TAPResistivo
 
                     }
                 }
+                if (mySerialPort.IsOpen) mySerialPort.Close();
             }
         }
         //  ...........................................................................
@@ -358,7 +361,7 @@ namespace appZALDAREL_TAPResistivo
 
             if (System.IO.Directory.Exists(readRegistry("Path") + "\\ZALDAREL_TTR") == false) System.IO.Directory.CreateDirectory(readRegistry("Path") + "\\ZALDAREL_TTR");
             myDialogSave.InitialDirectory = (readRegistry("Path") + "\\ZALDAREL_TTR");
-            string sDate = DateTime.Now.ToString().Substring(8, 2) + DateTime.Now.ToString().Substring(3, 2) + DateTime.Now.ToString().Substring(0, 2);
+            string sDate = DateTime.Now.ToString("yyMMdd");
             myDialogSave.FileName = "LP" + sDate + ".TTR";
 
             int[] iValuesTable = { 1, 11 };
@@ -381,32 +384,42 @@ namespace appZALDAREL_TAPResistivo
                         iNumeroSerie = 0;
                     }
 
-                    System.IO.StreamWriter ofile = new System.IO.StreamWriter(myDialogSave.FileName, true);
-                    ofile.Write(iEquipamento.ToString() + "\r\n");
-                    ofile.Write(dCalibragem.ToShortDateString() + "\r\n");
-                    ofile.Write(sVersaoFirmware + "\r\n");
-                    ofile.Write(sVersaoHardware + "\r\n");
-                    ofile.Write(iNumeroSerie.ToString() + "\r\n");
-                    ofile.Write(sCompleto + "\r\n");
-                    ofile.Write("0\r\n");
-                    ofile.Write("0\r\n");
-                    ofile.Write("0\r\n");
-                    ofile.Write("0\r\n");
-
-                    iTransmissionOrFile = 2;
-                    for (int i = 0; i < iValuesTable.Length; i++)
+                    try
                     {
-                        ColherDados_ZALDAREL(iValuesTable[i]);
-                        for (int j = 0; j < dtValues.Rows.Count; j++)
+                        using (System.IO.StreamWriter ofile = new System.IO.StreamWriter(myDialogSave.FileName, true))
                         {
-                            ofile.Write(dtValues.Rows[j]["TXValue"].ToString() + "\r\n");
+                            ofile.Write(iEquipamento.ToString() + "\r\n");
+                            ofile.Write(dCalibragem.ToShortDateString() + "\r\n");
+                            ofile.Write(sVersaoFirmware + "\r\n");
+                            ofile.Write(sVersaoHardware + "\r\n");
+                            ofile.Write(iNumeroSerie.ToString() + "\r\n");
+                            ofile.Write(sCompleto + "\r\n");
+                            ofile.Write("0\r\n");
+                            ofile.Write("0\r\n");
+                            ofile.Write("0\r\n");
+                            ofile.Write("0\r\n");
+
+                            iTransmissionOrFile = 2;
+                            for (int i = 0; i < iValuesTable.Length; i++)
+                            {
+                                ColherDados_ZALDAREL(iValuesTable[i]);
+                                for (int j = 0; j < dtValues.Rows.Count; j++)
+                                {
+                                    ofile.Write(dtValues.Rows[j]["TXValue"].ToString() + "\r\n");
+                                }
+                            }
+                            ofile.Close();
                         }
+                        string[] filenames = myDialogSave.FileName.Split('\\');
+                        sMsg = "     " + mTR("OArquivo") + " '" + filenames[filenames.Length - 1] + "' " + mTR("FoiGravado") + "... \r\n \r\n";
+                        sMsg = sMsg + "     " + myDialogSave.FileName;
+                        MessageBox.Show(sMsg, mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    ofile.Close();
-                    string[] filenames = myDialogSave.FileName.Split('\\');
-                    sMsg = "     " + mTR("OArquivo") + " '" + filenames[filenames.Length - 1] + "' " + mTR("FoiGravado") + "... \r\n \r\n";
-                    sMsg = sMsg + "     " + myDialogSave.FileName;
-                    MessageBox.Show(sMsg, mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    catch (Exception excep)
+                    {
+                        string sMsgError = "     " + mTR("Corrompido") + excep.ToString();
+                        MessageBox.Show(sMsgError, mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
             }
         }

@@ -43,6 +43,13 @@ namespace appZALDAREL_TAPResistivo.Tests
             Clicar(f, "miFileOpen", "miFileOpen_Click");
             Assert.Contains(ClassLanguages.RetornaMensagem("OArquivoDadosEhIncompativel"), Assert.Single(Mensagens));
             Assert.Equal(5m, Campo<NumericUpDown>(f, "nudMCPOFinal").Value);
+
+            // Um lembrete de senha que não é número: a gravação avisa e o programa segue aberto
+            Campo<TextBox>(f, "txtPassword").Text = "12a4";
+            Mensagens.Clear();
+            Dialogos.Enqueue(Arquivo(Path.Combine(PastaDados, "lembrete.TTR")));
+            Clicar(f, "miFileSave", "miFileSave_Click");
+            Assert.Contains(ClassLanguages.RetornaMensagem("Corrompido"), Assert.Single(Mensagens));
             Fechar(f);
         }
 

@@ -215,18 +215,21 @@ namespace appZALDAREL_TAPResistivo
 
         private void btnTX_Click(object sender, EventArgs e)
         {
-            FormPassword fpw = new FormPassword();
+            using (FormPassword fpw = new FormPassword())
+            {
+                fpw.SSenha = sPasswordSave;
+                fpw.IPasswordSize = 4;
+                fpw.ShowDialog();
 
-            fpw.SSenha = sPasswordSave;
-            fpw.IPasswordSize = 4;
-            fpw.ShowDialog();
-
-            if (fpw.DialogResult == DialogResult.OK)
-                spSucess.Play();
-            else
-                return;
+                if (fpw.DialogResult == DialogResult.OK)
+                    spSucess.Play();
+                else
+                    return;
+            }
 
             Cursor.Current = Cursors.WaitCursor;
+
+            System.IO.TextWriter twSource = null;
 
             try
             {
@@ -239,7 +242,7 @@ namespace appZALDAREL_TAPResistivo
 
                 System.IO.File.WriteAllText(sFile, string.Empty);
 
-                System.IO.TextWriter twSource = new System.IO.StreamWriter(sFile, true);
+                twSource = new System.IO.StreamWriter(sFile, true);
 
                 int iTimes = 1;
                 listDataToRead01.Clear();
@@ -355,6 +358,8 @@ namespace appZALDAREL_TAPResistivo
             finally
             {
                 Cursor.Current = Cursors.Default;
+                if (twSource != null)
+                    twSource.Close();
                 if (mySerialPort.IsOpen)
                     mySerialPort.Close();
             }

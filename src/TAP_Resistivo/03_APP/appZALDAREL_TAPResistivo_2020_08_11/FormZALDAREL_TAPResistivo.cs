@@ -333,7 +333,7 @@ namespace appZALDAREL_TAPResistivo
 
         private void myTimer_Tick(object sender, EventArgs e)
         {
-            tsslblClock.Text = "|   " + DateTime.Now.ToString("hh:mm:ss");
+            tsslblClock.Text = "|   " + DateTime.Now.ToString("HH:mm:ss");
 
             if (pnlTest.Visible)
             {
