@@ -998,7 +998,7 @@ namespace appZALDAREL_TAPResistivo
             resources.ApplyResources(this.lblERS, "lblERS");
             this.lblERS.ForeColor = System.Drawing.SystemColors.WindowText;
             this.lblERS.Name = "lblERS";
-            this.lblERS.Click += new System.EventHandler(this.label19_Click);
+            this.lblERS.Click += new System.EventHandler(this.lblERS_Click);
             this.lblERS.MouseHover += new System.EventHandler(this.pnlSetupRS485_MouseHover);
             // 
             // gpbPSS
@@ -1753,9 +1753,9 @@ namespace appZALDAREL_TAPResistivo
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
             this.Name = "FormZALDAREL_TAPResistivo";
-            this.Load += new System.EventHandler(this.FormTIIEv02_Load);
-            this.Shown += new System.EventHandler(this.FormTIIEv02_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormZALDAREL2v02_KeyDown);
+            this.Load += new System.EventHandler(this.FormZALDAREL_TAPResistivo_Load);
+            this.Shown += new System.EventHandler(this.FormZALDAREL_TAPResistivo_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormZALDAREL_TAPResistivo_KeyDown);
             this.pnlSetupCurrent.ResumeLayout(false);
             this.gpbTSA.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudDeviation)).EndInit();

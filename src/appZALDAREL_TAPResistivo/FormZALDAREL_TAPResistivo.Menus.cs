@@ -598,7 +598,7 @@ namespace appZALDAREL_TAPResistivo
             pbxTotalScreenDVR.Focus();
         }
 
-        private void label19_Click(object sender, EventArgs e)
+        private void lblERS_Click(object sender, EventArgs e)
         {
             pnlSetupRS485.Focus();
         }
@@ -686,7 +686,7 @@ namespace appZALDAREL_TAPResistivo
 
         // .......................................
 
-        private void FormZALDAREL2v02_KeyDown(object sender, KeyEventArgs e)
+        private void FormZALDAREL_TAPResistivo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.Alt && e.KeyCode == Keys.F3)
             {

@@ -441,7 +441,7 @@ namespace appZALDAREL_TAPResistivo
             InitializeComponent();
         }
 
-        private void FormTIIEv02_Load(object sender, EventArgs e)
+        private void FormZALDAREL_TAPResistivo_Load(object sender, EventArgs e)
         {
             //Registry
             existRegistry();
@@ -595,7 +595,7 @@ namespace appZALDAREL_TAPResistivo
             #endregion
         }
 
-        private void FormTIIEv02_Shown(object sender, EventArgs e)
+        private void FormZALDAREL_TAPResistivo_Shown(object sender, EventArgs e)
         {
             if (iModoExecucao == 1)
             {

@@ -106,11 +106,11 @@ namespace appZALDAREL_TAPResistivo.Tests
             FormZALDAREL_TAPResistivo f = Abrir(0);
             Panel pnlTest = Campo<Panel>(f, "pnlTest");
             Assert.False(pnlTest.Visible);
-            Chamar(f, "FormZALDAREL2v02_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.F3));
+            Chamar(f, "FormZALDAREL_TAPResistivo_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.F3));
             Esperar(() => Campo<ListBox>(f, "myListBox").Items.Count == SerialPort.GetPortNames().Length, 2000);
             Assert.True(pnlTest.Visible);
             Assert.Equal(SerialPort.GetPortNames(), Campo<ListBox>(f, "myListBox").Items.Cast<string>());
-            Chamar(f, "FormZALDAREL2v02_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.F3));
+            Chamar(f, "FormZALDAREL_TAPResistivo_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.F3));
             Assert.False(pnlTest.Visible);
             Fechar(f);
         }
