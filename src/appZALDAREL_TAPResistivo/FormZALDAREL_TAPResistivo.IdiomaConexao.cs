@@ -481,13 +481,13 @@ namespace appZALDAREL_TAPResistivo
         {
             int iResult = 0;
             if (!mySerialPort.IsOpen) mySerialPort.PortName = sPort;
-            int tde = 0;
+            int iNumeroPacote = 0;
             try
             {
                 for (int iTentativasEnvio = 0; iTentativasEnvio < 3; iTentativasEnvio++)
                 {
 
-                    if (DetectaIDProdutoComRetorno(tde) == 1)
+                    if (DetectaIDProdutoComRetorno(iNumeroPacote) == 1)
                     {
 
                         System.Threading.Thread.Sleep(iTimeOut);
@@ -510,9 +510,9 @@ namespace appZALDAREL_TAPResistivo
                                 break;
                             }
 
-                        int iNumeroBytesUteis = VerificaPacote(ResponseData, 210, iByteToRead);
+                        int iResultExitTransmit = VerificaPacote(ResponseData, 210, iByteToRead);
 
-                        if (iNumeroBytesUteis == 1)
+                        if (iResultExitTransmit == 1)
                         {
                             if (iComando == 0)
                             {
