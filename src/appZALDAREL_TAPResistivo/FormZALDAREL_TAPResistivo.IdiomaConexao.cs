@@ -363,7 +363,7 @@ namespace appZALDAREL_TAPResistivo
             {
                 if (bAlreadyIdentified && SerialPort.GetPortNames().Contains(sPort)) return;
 
-                if (iNrPorts != SerialPort.GetPortNames().Length || (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name.ToString() == "btnRX"))
+                if (iNrPorts != SerialPort.GetPortNames().Length || (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name == "btnRX"))
                 {
                     iNrPorts = SerialPort.GetPortNames().Length;
                     if (iNrPorts == 0)
@@ -397,7 +397,7 @@ namespace appZALDAREL_TAPResistivo
                         for (int i = 0; i < PortNameDic.Count; i++) dicPortID.Remove(PortNameDic[i]);
                     }
 
-                    if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name.ToString() == "btnRX")
+                    if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name == "btnRX")
                     {
                     }
 

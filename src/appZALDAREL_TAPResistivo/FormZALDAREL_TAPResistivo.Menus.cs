@@ -21,7 +21,7 @@ namespace appZALDAREL_TAPResistivo
             List<string> listValue = new List<string>();
             List<int> lValue = new List<int>();
             List<int> lst_bNumber;
-            for (int c = 3; c < buffer[2] + 3; c++) lValue.Add((int)buffer[c]);
+            for (int c = 3; c < buffer[2] + 3; c++) lValue.Add(buffer[c]);
             lst_bNumber = new List<int>();
             for (int i = 3; i < buffer.Length - 5; i++)
             {
@@ -108,10 +108,10 @@ namespace appZALDAREL_TAPResistivo
                     Array.Clear(byteTX, 0, 250);
                     byteTX[0] = 200;       // Endereço de Origem                                                 --> byteTX[0] 1 byte
                     byteTX[1] = 107;       // Endereço de Destino, ID e CódigoDoComando, ZERO                    --> byteTX[1] 1 byte
-                    byteTX[2] = (byte)(2); // NºBytes de Dados                                                  --> byteTX[2] 1 byte
-                    byteTX[3] = (byte)(b2);// Valor 1 da SENHA do equipamento alterado                          --> byteTX[3] 1 byte
-                    byteTX[4] = (byte)(b1);// Valor 2 da SENHA do equipamento alterado                          --> byteTX[4] 1 byte
-                    byteTX[5] = Convert.ToByte(CalcCRC(byteTX, 5));  // CRC!!! Todos bytes menos Byte[0], Byte[6, Byte[7] --> byteTX[5] 1 byte
+                    byteTX[2] = 2;         // NºBytes de Dados                                                  --> byteTX[2] 1 byte
+                    byteTX[3] = b2;        // Valor 1 da SENHA do equipamento alterado                          --> byteTX[3] 1 byte
+                    byteTX[4] = b1;        // Valor 2 da SENHA do equipamento alterado                          --> byteTX[4] 1 byte
+                    byteTX[5] = CalcCRC(byteTX, 5);  // CRC!!! Todos bytes menos Byte[0], Byte[6, Byte[7] --> byteTX[5] 1 byte
                     byteTX[6] = 128;       // Byte Fim da Trama                                                  --> byteTX[6] 1 byte
                     // Enviando o pacote de dados ..................                    
                     try
@@ -179,7 +179,7 @@ namespace appZALDAREL_TAPResistivo
         public string PublishVersion
         {
             get            {
-                string sTemp = Environment.Is64BitOperatingSystem.ToString() == "True" ? "64bit" : "32bit";
+                string sTemp = Environment.Is64BitOperatingSystem ? "64bit" : "32bit";
                 int i = 0;
                 int j = 0;
                 var split = from s in System.IO.Directory.GetDirectories(Environment.GetEnvironmentVariable("SystemRoot"))
@@ -544,12 +544,12 @@ namespace appZALDAREL_TAPResistivo
         // EVENTO PARA FAZER AS CHECAGENS DE UMIN, UMAX, I4m, I20m, HARTE 
         private void makeAnalogOutputCheck(object sender)
         {
-            if (((NumericUpDown)(sender)).Name.ToString() == "nudMCPOInicial")
+            if (((NumericUpDown)sender).Name == "nudMCPOInicial")
                 if (nudMCPOInicial.Value >= nudMCPOFinal.Value)
-                    nudMCPOFinal.Value = nudMCPOInicial.Value + (decimal)(0.1);
-            if (((NumericUpDown)(sender)).Name.ToString() == "nudMCPOFinal")
+                    nudMCPOFinal.Value = nudMCPOInicial.Value + 0.1m;
+            if (((NumericUpDown)sender).Name == "nudMCPOFinal")
                 if (nudMCPOInicial.Value >= nudMCPOFinal.Value)
-                    nudMCPOInicial.Value = nudMCPOFinal.Value - (decimal)(0.1);
+                    nudMCPOInicial.Value = nudMCPOFinal.Value - 0.1m;
         }
 
         private void pnlFlagBrazil_Click(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace appZALDAREL_TAPResistivo
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name.ToString() == "btnRX")
+            if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name == "btnRX")
             {
                 iComando = 2;
                 iLineNumbersForExtraction = 1;
@@ -20,7 +20,7 @@ namespace appZALDAREL_TAPResistivo
                     return;
             }
 
-            if (sender.GetType() == typeof(ToolStripMenuItem) && ((ToolStripMenuItem)sender).Name.ToString() == "miFileOpen")
+            if (sender.GetType() == typeof(ToolStripMenuItem) && ((ToolStripMenuItem)sender).Name == "miFileOpen")
             {
                 if (Convert.ToInt32(listDataToRead02[0]) != 71)
                 {
@@ -136,10 +136,10 @@ namespace appZALDAREL_TAPResistivo
                     d = Convert.ToInt32(listDataToRead01[1]) - 1000;
                     nudMCPOFinal.Value = d;
 
-                    nudCPAR.Increment = (decimal)(0.1);
+                    nudCPAR.Increment = 0.1m;
                     nudCPAR.DecimalPlaces = 1;
                     nudCPAR.Maximum = 100;
-                    nudCPAR.Minimum = (decimal)(4.7);
+                    nudCPAR.Minimum = 4.7m;
                     d = (Convert.ToDecimal(listDataToRead01[2]) - 1000) / 10;
                     nudCPAR.Value = d;
 
@@ -170,17 +170,17 @@ namespace appZALDAREL_TAPResistivo
                     txtPassword.Text = Convert.ToInt32(listDataToRead01[11]).ToString();
                     sPasswordSave = txtPassword.Text;
 
-                    nudDeviation.Increment = (decimal)(0.001);
+                    nudDeviation.Increment = 0.001m;
                     nudDeviation.DecimalPlaces = 3;
-                    nudDeviation.Maximum = (decimal)(1);
-                    nudDeviation.Minimum = (decimal)(-1);
+                    nudDeviation.Maximum = 1;
+                    nudDeviation.Minimum = -1;
                     d = (Convert.ToDecimal(listDataToRead01[12]) - 1000) / 1000;
                     nudDeviation.Value = d;
 
-                    nudCrowTotalResistance.Increment = (decimal)(0.1);
+                    nudCrowTotalResistance.Increment = 0.1m;
                     nudCrowTotalResistance.DecimalPlaces = 1;
-                    nudCrowTotalResistance.Maximum = (decimal)(5000);
-                    nudCrowTotalResistance.Minimum = (decimal)(10);
+                    nudCrowTotalResistance.Maximum = 5000;
+                    nudCrowTotalResistance.Minimum = 10;
                     d = (Convert.ToDecimal(listDataToRead01[13]) / 10);
                     nudCrowTotalResistance.Value = d;
 
@@ -466,7 +466,7 @@ namespace appZALDAREL_TAPResistivo
             if (iLineNumbersForExtraction == 4)
                 sBinary = Convert.ToString(iResult, 2).PadLeft(32, '0');
 
-            myDataRow[0] = Convert.ToInt32(dt.Rows.Count) + 1;
+            myDataRow[0] = dt.Rows.Count + 1;
             myDataRow[1] = dValue.ToString();
             myDataRow[2] = iPlus1000;
             myDataRow[3] = iDecimalPlaces;
@@ -491,11 +491,11 @@ namespace appZALDAREL_TAPResistivo
             dtParameterization.Rows.Add(iLoop++, "", "", mTR("ConfiguracaoSaidaCorrente"), "");
 
             string sValue = "";
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 0) sValue = mTR("Saida0a1mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 1) sValue = mTR("Saida0a5mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 2) sValue = mTR("Saida0a10mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 3) sValue = mTR("Saida0a20mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 4) sValue = mTR("Saida4a20mA");
+            if (cmbSaidaCorrente.SelectedIndex == 0) sValue = mTR("Saida0a1mA");
+            if (cmbSaidaCorrente.SelectedIndex == 1) sValue = mTR("Saida0a5mA");
+            if (cmbSaidaCorrente.SelectedIndex == 2) sValue = mTR("Saida0a10mA");
+            if (cmbSaidaCorrente.SelectedIndex == 3) sValue = mTR("Saida0a20mA");
+            if (cmbSaidaCorrente.SelectedIndex == 4) sValue = mTR("Saida4a20mA");
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("TipoSaidaCorrente"), sValue);
 
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("CorrecaoDesvio"), nudDeviation.Value.ToString() + " mA");
@@ -503,8 +503,8 @@ namespace appZALDAREL_TAPResistivo
 
             dtParameterization.Rows.Add(iLoop++, "", "", mTR("ConfiguraAcionamentoReles"), "");
 
-            if (Convert.ToBoolean(rdbLAR_I1Fault.Checked)) sResult = mTR("Inversa");
-            if (Convert.ToBoolean(rdbLAR_N0Fault.Checked)) sResult = mTR("Normal");
+            if (rdbLAR_I1Fault.Checked) sResult = mTR("Inversa");
+            if (rdbLAR_N0Fault.Checked) sResult = mTR("Normal");
             dtParameterization.Rows.Add(iLoop++, "", " ", "   - " + mTR("ReleFalha"), sResult);
             dtParameterization.Rows.Add(iLoop++, "", " ", "", "");
 
@@ -528,29 +528,29 @@ namespace appZALDAREL_TAPResistivo
             dtParameterization.Rows.Add(iLoop++, "", " ", "", "");
 
             dtParameterization.Rows.Add(iLoop++, "", "", mTR("ConfiguracaoRS485"), "");
-            dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("ProtocoloComunicacao"), Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("ProtocoloComunicacao"), rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
             sValue = "";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 0) sValue = mTR("Automatico");
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 1) sValue = "2400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 2) sValue = "4800 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 3) sValue = "9600 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 4) sValue = "19200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 5) sValue = "38400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 6) sValue = "57600 bps";
+            if (cmbVCS.SelectedIndex == 0) sValue = mTR("Automatico");
+            if (cmbVCS.SelectedIndex == 1) sValue = "2400 bps";
+            if (cmbVCS.SelectedIndex == 2) sValue = "4800 bps";
+            if (cmbVCS.SelectedIndex == 3) sValue = "9600 bps";
+            if (cmbVCS.SelectedIndex == 4) sValue = "19200 bps";
+            if (cmbVCS.SelectedIndex == 5) sValue = "38400 bps";
+            if (cmbVCS.SelectedIndex == 6) sValue = "57600 bps";
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("VelocidadeComunicacaoSerial"), sValue);
 
             sValue = "";
-            if (Convert.ToBoolean(rdbPCAPOn.Checked)) sValue = mTR("Habilitado");
-            if (Convert.ToBoolean(rdbPCAPOff.Checked)) sValue = mTR("Desabilitado");
+            if (rdbPCAPOn.Checked) sValue = mTR("Habilitado");
+            if (rdbPCAPOff.Checked) sValue = mTR("Desabilitado");
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("ProtecaoContraAlteracaoParametros"), sValue);
 
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("EnderecoRedeSerial"), nudERS.Value.ToString());
 
             sValue = "";
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 0) sValue = mTR("Nenhuma");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 1) sValue = mTR("Par");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 2) sValue = mTR("Impar");
+            if (cmbParidade.SelectedIndex == 0) sValue = mTR("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) sValue = mTR("Par");
+            if (cmbParidade.SelectedIndex == 2) sValue = mTR("Impar");
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("ParidadeProtocoloComunicacao"), sValue);
 
             dtParameterization.Rows.Add(iLoop++, "", " ", "   " + mTR("LembreteSenha"), txtPassword.Text);
@@ -571,11 +571,11 @@ namespace appZALDAREL_TAPResistivo
             dtParameterization.Rows.Add(0, "", "", "Configuração da Saída de Corrente", "");
 
             string sValue = "";
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 0) sValue = mTR("Saida0a1mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 1) sValue = mTR("Saida0a5mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 2) sValue = mTR("Saida0a10mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 3) sValue = mTR("Saida0a20mA");
-            if (Convert.ToInt32(cmbSaidaCorrente.SelectedIndex) == 4) sValue = mTR("Saida4a20mA");
+            if (cmbSaidaCorrente.SelectedIndex == 0) sValue = mTR("Saida0a1mA");
+            if (cmbSaidaCorrente.SelectedIndex == 1) sValue = mTR("Saida0a5mA");
+            if (cmbSaidaCorrente.SelectedIndex == 2) sValue = mTR("Saida0a10mA");
+            if (cmbSaidaCorrente.SelectedIndex == 3) sValue = mTR("Saida0a20mA");
+            if (cmbSaidaCorrente.SelectedIndex == 4) sValue = mTR("Saida4a20mA");
             dtParameterization.Rows.Add(1, "", " ", "   Tipo de Saídas analógicas", sValue);
 
             dtParameterization.Rows.Add(2, "", " ", "   Range de corrente - Máxima", nudMCPOFinal.Value.ToString() + "°C");
@@ -583,29 +583,29 @@ namespace appZALDAREL_TAPResistivo
             dtParameterization.Rows.Add(6, "", " ", "", "");
 
             dtParameterization.Rows.Add(10, "", "", "Configuração da RS485", "");
-            dtParameterization.Rows.Add(11, "", " ", "   Protocolo de comunicação", Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dtParameterization.Rows.Add(11, "", " ", "   Protocolo de comunicação", rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
             sValue = "";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 0) sValue = mTR("Automatico");
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 1) sValue = "2400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 2) sValue = "4800 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 3) sValue = "9600 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 4) sValue = "19200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 5) sValue = "38400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 6) sValue = "57600 bps";
+            if (cmbVCS.SelectedIndex == 0) sValue = mTR("Automatico");
+            if (cmbVCS.SelectedIndex == 1) sValue = "2400 bps";
+            if (cmbVCS.SelectedIndex == 2) sValue = "4800 bps";
+            if (cmbVCS.SelectedIndex == 3) sValue = "9600 bps";
+            if (cmbVCS.SelectedIndex == 4) sValue = "19200 bps";
+            if (cmbVCS.SelectedIndex == 5) sValue = "38400 bps";
+            if (cmbVCS.SelectedIndex == 6) sValue = "57600 bps";
             dtParameterization.Rows.Add(12, "", " ", "   Velocidade da Comunicação Serial", sValue);
 
             sValue = "";
-            if (Convert.ToBoolean(rdbPCAPOn.Checked)) sValue = "Habilitado";
-            if (Convert.ToBoolean(rdbPCAPOff.Checked)) sValue = "Desabilitado";
+            if (rdbPCAPOn.Checked) sValue = "Habilitado";
+            if (rdbPCAPOff.Checked) sValue = "Desabilitado";
             dtParameterization.Rows.Add(13, "", " ", "   Proteção Contra Alteração de Parâmetros", sValue);
 
             dtParameterization.Rows.Add(14, "", " ", "   Endereço de Rede Serial.", nudERS.Value.ToString());
 
             sValue = "";
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 0) sValue = mTR("Nenhuma");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 1) sValue = mTR("Par");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 2) sValue = mTR("Impar");
+            if (cmbParidade.SelectedIndex == 0) sValue = mTR("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) sValue = mTR("Par");
+            if (cmbParidade.SelectedIndex == 2) sValue = mTR("Impar");
             dtParameterization.Rows.Add(15, "", " ", "   Paridade no protocolo de comunicação", sValue);
 
             dtParameterization.Rows.Add(16, "", " ", "   Lembrete de Senha", txtPassword.Text);

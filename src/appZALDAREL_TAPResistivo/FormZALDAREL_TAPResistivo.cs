@@ -498,10 +498,10 @@ namespace appZALDAREL_TAPResistivo
 
             #region Move o painel lateral de opções
 
-            dicCasasDecimais.Add(0, Convert.ToDecimal(1));
-            dicCasasDecimais.Add(1, Convert.ToDecimal(0.1));
-            dicCasasDecimais.Add(2, Convert.ToDecimal(0.01));
-            dicCasasDecimais.Add(3, Convert.ToDecimal(0.001));
+            dicCasasDecimais.Add(0, 1);
+            dicCasasDecimais.Add(1, 0.1m);
+            dicCasasDecimais.Add(2, 0.01m);
+            dicCasasDecimais.Add(3, 0.001m);
 
             dicMenuOfButton.Add(1, "btnPage01");
             dicMenuOfButton.Add(2, "btnPage02");
@@ -698,7 +698,7 @@ namespace appZALDAREL_TAPResistivo
                 sVersaoHardware = listDataToRead02[3];
                 iNumeroSerie = Convert.ToInt32(listDataToRead02[4]);
 
-                lblCodigoProduto.Text = listDataToRead02[5].ToString();
+                lblCodigoProduto.Text = listDataToRead02[5];
                 iIf = 1;
             }
 
