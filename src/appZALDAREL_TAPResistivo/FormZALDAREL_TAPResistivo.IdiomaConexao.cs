@@ -498,7 +498,7 @@ namespace appZALDAREL_TAPResistivo
                         }
                         catch (Exception)
                         {
-                            return iResult; ;
+                            return iResult;
                         }
                         byte[] ResponseData = new byte[iByteToRead];
                         if (iByteToRead != 0) mySerialPort.Read(ResponseData, 0, iByteToRead);

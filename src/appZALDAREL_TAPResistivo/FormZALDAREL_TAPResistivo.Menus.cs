@@ -20,13 +20,7 @@ namespace appZALDAREL_TAPResistivo
         {
             List<string> listValue = new List<string>();
             List<int> lValue = new List<int>();
-            List<int> lst_bNumber;
             for (int c = 3; c < buffer[2] + 3; c++) lValue.Add(buffer[c]);
-            lst_bNumber = new List<int>();
-            for (int i = 3; i < buffer.Length - 5; i++)
-            {
-                if (i > 2) lst_bNumber.Add((int)buffer[i]);
-            }
             if (iNLines == 1)
             {
                 for (int i = 0; i < lValue.Count; i++)

@@ -463,7 +463,6 @@ namespace appZALDAREL_TAPResistivo
             //Verificação de Diretório
             if (!Directory.Exists(readRegistry("Path")))
             {
-                string dir = readRegistry("Path");
                 Directory.CreateDirectory(readRegistry("Path"));
             }
 
