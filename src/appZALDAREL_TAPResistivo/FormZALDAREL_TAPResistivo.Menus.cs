@@ -99,7 +99,7 @@ namespace appZALDAREL_TAPResistivo
                 int b2 = Convert.ToInt32(Convert.ToString(Convert.ToInt32(sPassword), 2).PadLeft(16, '0').Substring(8, 8), 2); // Em Binário de 16 dígitos e em Decimal
                 for (int i = 0; i < 3; i++)
                 {
-                    Array.Clear(byteTX, 0, 250);
+                    Array.Clear(byteTX, 0, byteTX.Length);
                     byteTX[0] = 200;       // Endereço de Origem                                                 --> byteTX[0] 1 byte
                     byteTX[1] = 107;       // Endereço de Destino, ID e CódigoDoComando, ZERO                    --> byteTX[1] 1 byte
                     byteTX[2] = 2;         // NºBytes de Dados                                                  --> byteTX[2] 1 byte
@@ -715,7 +715,7 @@ namespace appZALDAREL_TAPResistivo
             for (int i = 0; i < 3; i++)
             {
                 if (DetectaIDProdutoComRetorno(iNumeroPacotes) != 1) break;
-                Thread.Sleep(100);                                                       // Tempo entre mensagens                
+                Thread.Sleep(iTimeOut);                                                  // Tempo entre mensagens                
                 int bytesStr = mySerialPort.BytesToRead;
                 if (bytesStr != 0)
                 {
