@@ -12,7 +12,7 @@ using static appZALDAREL_TAPResistivo.Tests.Apoio;
 
 namespace appZALDAREL_TAPResistivo.Tests
 {
-    // Jobs 8, 9, 10, 13, 14 e 15: arquivos .TTR, impressão e o status salvo, impresso e enviado por e-mail
+    // Arquivos .TTR, impressão e o status salvo, impresso e enviado por e-mail
     public class TestesArquivos
     {
         [Fact]

@@ -5,7 +5,7 @@ using static appZALDAREL_TAPResistivo.Tests.Apoio;
 
 namespace appZALDAREL_TAPResistivo.Tests
 {
-    // Jobs 4, 5, 6, 7, 11 e 12 com o stand-in do equipamento, e a verificação das tramas
+    // Detecção, RX, TX, troca de senha, status e resets com o stand-in do equipamento, e a verificação das tramas
     public class TestesDispositivo
     {
         static FormZALDAREL_TAPResistivo AbrirIdentificado()

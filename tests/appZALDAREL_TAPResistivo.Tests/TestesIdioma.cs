@@ -5,7 +5,7 @@ using static appZALDAREL_TAPResistivo.Tests.Apoio;
 
 namespace appZALDAREL_TAPResistivo.Tests
 {
-    // Job 3: o idioma troca todos os textos e volta no próximo início
+    // O idioma troca todos os textos e volta no próximo início
     public class TestesIdioma
     {
         [Fact]

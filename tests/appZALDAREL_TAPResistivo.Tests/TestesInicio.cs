@@ -8,7 +8,7 @@ using static appZALDAREL_TAPResistivo.Tests.Apoio;
 
 namespace appZALDAREL_TAPResistivo.Tests
 {
-    // Jobs 1, 2, 16, 17 e 18: início, páginas, regras de entrada, painel de teste e fechar
+    // Início, páginas, regras de entrada, painel de teste e fechar
     public class TestesInicio
     {
         [Fact]
