@@ -226,7 +226,7 @@ namespace appZALDAREL_TAPResistivo
             }
             catch (Exception ex)
             {
-                spWidowsError.Play();
+                spWindowsError.Play();
                 MessageBox.Show("     " + mTR("EmailNaoEnviado") + ex.Message, mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

@@ -151,7 +151,7 @@ namespace appZALDAREL_TAPResistivo
                                 bBufferIn = new byte[0];
                                 sValue.Clear();
 
-                                spSucess.Play();
+                                spSuccess.Play();
                                 string sMsg = mTR("TransmissaoSucesso");
                                 MessageBox.Show("     " + sMsg, mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -24,7 +24,7 @@ namespace appZALDAREL_TAPResistivo
             {
                 if (Convert.ToInt32(listDataToRead02[0]) != 71)
                 {
-                    spWidowsError.Play();
+                    spWindowsError.Play();
 
                     sMsg = "     " + mTR("NaoEhPossivelContinuar") + "\n\n";
                     sMsg = sMsg + "     " + mTR("OArquivoDadosEhIncompativel") + "\n\n";
@@ -43,7 +43,7 @@ namespace appZALDAREL_TAPResistivo
             {
                 if (sSoftwareVersion != "2.0" && sSoftwareVersion != "2.1" || sSoftwareVersion == null)
                 {
-                    spWidowsError.Play();
+                    spWindowsError.Play();
 
                     sMsg = "     " + mTR("NaoEhPossivelContinuar") + "\n\n";
                     sMsg = sMsg + "     " + mTR("OArquivoDadosEhIncompativel") + "\n\n";
@@ -195,7 +195,7 @@ namespace appZALDAREL_TAPResistivo
 
                 if (sender.ToString() != "File")
                 {
-                    spSucess.Play();
+                    spSuccess.Play();
 
                     sMsg = mTR("TransmissaoSucessoRecebida");
                     MessageBox.Show("     " + sMsg, mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -222,7 +222,7 @@ namespace appZALDAREL_TAPResistivo
                 fpw.ShowDialog();
 
                 if (fpw.DialogResult == DialogResult.OK)
-                    spSucess.Play();
+                    spSuccess.Play();
                 else
                     return;
             }
@@ -337,7 +337,7 @@ namespace appZALDAREL_TAPResistivo
 
                 if (bVerifyPack[0])
                 {
-                    spSucess.Play();
+                    spSuccess.Play();
 
                     string sMsg = mTR("TransmissaoSucesso");
                     MessageBox.Show(sMsg, mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);

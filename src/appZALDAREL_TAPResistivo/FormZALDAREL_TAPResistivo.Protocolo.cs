@@ -153,12 +153,12 @@ namespace appZALDAREL_TAPResistivo
 
             if (iResultExitTransmit == 1 && iComando == iComandoReset)
             {
-                spSucess.Play();
+                spSuccess.Play();
                 MessageBox.Show("     " + mTR("TransmissaoSucesso"), mTR("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                spWidowsError.Play();
+                spWindowsError.Play();
                 MessageBox.Show("     " + mTR("NenhumSucesso"), mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

@@ -237,8 +237,8 @@ namespace appZALDAREL_TAPResistivo
         private Dictionary<int, decimal> dicCasasDecimais = new Dictionary<int, decimal>();
         private Dictionary<int, string> dicMenuOfButton = new Dictionary<int, string>();
         private int iWhatButton = 0;
-        public System.Media.SoundPlayer spSucess = new System.Media.SoundPlayer(Properties.Resources.Windows_Exclamation);
-        public System.Media.SoundPlayer spWidowsError = new System.Media.SoundPlayer(Properties.Resources.Windows_Error);
+        public System.Media.SoundPlayer spSuccess = new System.Media.SoundPlayer(Properties.Resources.Windows_Exclamation);
+        public System.Media.SoundPlayer spWindowsError = new System.Media.SoundPlayer(Properties.Resources.Windows_Error);
         private int[] byteTX = new int[250];
         private int iCRCRecebido = 0;
         private int iCRCCalculado = 0;
@@ -493,7 +493,7 @@ namespace appZALDAREL_TAPResistivo
                 sSoftwareVersion = "2.0";
 
             //Toca um som na abertura do programa
-            spSucess.Play();
+            spSuccess.Play();
 
             #region Move o painel lateral de opções
 
